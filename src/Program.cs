@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 
 namespace ExampleAddinExternalSolver
@@ -37,7 +38,7 @@ namespace ExampleAddinExternalSolver
                 // line wins; one line that fails to parse makes the whole run fail.
                 while ((readLine = readerInput.ReadLine()) != null)
                 {
-                    input = double.Parse(readLine.Replace("input=", ""));
+                    input = double.Parse(readLine.Replace("input=", ""), CultureInfo.InvariantCulture);
                 }
 
                 readerInput.Close();
@@ -47,7 +48,7 @@ namespace ExampleAddinExternalSolver
                 result = input * input;
 
                 TextWriter writer = new StreamWriter(filePathResult);
-                writer.WriteLine("output=" + result);
+                writer.WriteLine("output=" + result.ToString(CultureInfo.InvariantCulture));
                 writer.Close();
             }
             catch (Exception ex)

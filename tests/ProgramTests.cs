@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using Xunit;
 
@@ -13,6 +14,25 @@ namespace ExampleAddinExternalSolver.Tests
             File.WriteAllLines(input, new[] { "input=2", "input=-1.5" });
 
             Assert.Equal(0, Program.Main(new[] { input, result }));
+            Assert.Equal("output=2.25", File.ReadAllText(result).Trim());
+        }
+
+        [Fact]
+        public void ReadsAndWritesDotDecimalsUnderCommaCulture()
+        {
+            string input = Path.GetTempFileName();
+            string result = Path.GetTempFileName();
+            File.WriteAllLines(input, new[] { "input=-1.5" });
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(0, Program.Main(new[] { input, result }));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             Assert.Equal("output=2.25", File.ReadAllText(result).Trim());
         }
 
