@@ -32,7 +32,7 @@ namespace ExampleAddinExternalSolver
                 string filePathInput = args[0];
                 string filePathResult = args[1];
 
-                TextReader readerInput = new StreamReader(filePathInput);
+                using TextReader readerInput = new StreamReader(filePathInput);
 
                 // Every line is parsed and each one overwrites input, so the number on the last
                 // line wins; one line that fails to parse makes the whole run fail.
